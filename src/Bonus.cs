@@ -41,7 +41,7 @@ public class Bonus : MonoBehaviour {
 		{
 			// Finds the time elapsed unit by unit. If the stored hour is later than the current
 			// one, the clock passed midnight, so the hour difference wraps: stored 23, now 1 gives
-			// 23-23+1 = 1.
+			// 24-23+1 = 2.
 			if(PlayerPrefs.GetInt("Hours") <= System.DateTime.Now.Hour)
 			{
 				HourSave = System.DateTime.Now.Hour-PlayerPrefs.GetInt("Hours");
@@ -56,14 +56,15 @@ public class Bonus : MonoBehaviour {
 					}
 					else
 					{
-						SecundsSave = 59-PlayerPrefs.GetInt("Secunds")+System.DateTime.Now.Second;
+						SecundsSave = 60-PlayerPrefs.GetInt("Secunds")+System.DateTime.Now.Second;
+						MinutesSave--;
 					}
 				}
 				else
 				{
 					// If the stored minute is later, the hour count drops by one, and likewise for
 					// seconds against minutes.
-					MinutesSave = 59-PlayerPrefs.GetInt("Minutes")+ System.DateTime.Now.Minute;
+					MinutesSave = 60-PlayerPrefs.GetInt("Minutes")+ System.DateTime.Now.Minute;
 					HourSave--;
 					
 					if(PlayerPrefs.GetInt("Secunds") <= System.DateTime.Now.Second)
@@ -72,14 +73,14 @@ public class Bonus : MonoBehaviour {
 					}
 					else
 					{
-						SecundsSave = 59-PlayerPrefs.GetInt("Secunds")+System.DateTime.Now.Second;
+						SecundsSave = 60-PlayerPrefs.GetInt("Secunds")+System.DateTime.Now.Second;
 						MinutesSave--;
 					}
 				}
 			}
 			else
 			{
-				HourSave = 23-PlayerPrefs.GetInt("Hours")+ System.DateTime.Now.Hour;
+				HourSave = 24-PlayerPrefs.GetInt("Hours")+ System.DateTime.Now.Hour;
 				
 				if(PlayerPrefs.GetInt("Minutes") <= System.DateTime.Now.Minute)
 				{
@@ -91,12 +92,13 @@ public class Bonus : MonoBehaviour {
 					}
 					else
 					{
-						SecundsSave = 59-PlayerPrefs.GetInt("Secunds")+System.DateTime.Now.Second;
+						SecundsSave = 60-PlayerPrefs.GetInt("Secunds")+System.DateTime.Now.Second;
+						MinutesSave--;
 					}
 				}
 				else
 				{
-					MinutesSave = 59-PlayerPrefs.GetInt("Minutes")+ System.DateTime.Now.Minute;
+					MinutesSave = 60-PlayerPrefs.GetInt("Minutes")+ System.DateTime.Now.Minute;
 					HourSave--;
 					
 					if(PlayerPrefs.GetInt("Secunds") <= System.DateTime.Now.Second)
@@ -105,18 +107,18 @@ public class Bonus : MonoBehaviour {
 					}
 					else
 					{
-						SecundsSave = 59-PlayerPrefs.GetInt("Secunds")+System.DateTime.Now.Second;
+						SecundsSave = 60-PlayerPrefs.GetInt("Secunds")+System.DateTime.Now.Second;
 						MinutesSave--;
 					}
 				}
 				
 			}
 			
-			// Example: start 10:50:00, now 11:20:30 gives HourSave 0, MinutesSave 29, SecundsSave
-			// 30, so Vsego = 1770.
+			// Example: start 10:50:00, now 11:20:30 gives HourSave 0, MinutesSave 30, SecundsSave
+			// 30, so Vsego = 1830.
 			int Vsego = HourSave*3600 + MinutesSave*60 + SecundsSave;
 			
-			// With 1770 the remaining time is 1:30:29. Between 3600 and 7200 only minutes and
+			// With 1830 the remaining time is 1:29:29. Between 3600 and 7200 only minutes and
 			// seconds remain. At 7200 or more the period is over.
 			if(Vsego < 3600)
 			{

@@ -1,5 +1,5 @@
 /*
- * Mutes this object's AudioSource when the saved "Sounds" value is 1.
+ * Mutes this object's AudioSource when the saved "Zvuk" value is 1 (sound turned off by Sound).
  */
 using UnityEngine;
 
@@ -7,7 +7,7 @@ public class EnabledSound : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		if (PlayerPrefs.GetInt ("Sounds") == 1) {
+		if (PlayerPrefs.GetInt ("Zvuk") == 1) {
 
 			GetComponent<AudioSource>().volume = 0f;
 		}
