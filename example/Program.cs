@@ -117,8 +117,9 @@ public static class Program {
 		if (Upr == null)
 			return "";
 		string S = "";
+		string Najdeno = Upr.SovpaloMessege.GetComponent<Text> ().text;
 		if (Upr.SovpaloMessege.activeSelf)
-			S += "found " + Upr.SovpaloMessege.GetComponent<Text> ().text + "! ";
+			S += "found " + (Najdeno == "" ? "a word by the hint" : Najdeno) + "! ";
 		if (Upr.VveditePoDrugomu.activeSelf)
 			S += "right word, other tiles: trace it on its own. ";
 		if (Upr.MessegePovtorVved.activeSelf)
