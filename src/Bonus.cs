@@ -114,6 +114,14 @@ public class Bonus : MonoBehaviour {
 				
 			}
 			
+			// A seconds borrow from zero minutes takes an hour: start 10:20:50, now 11:20:10 is
+			// 59 minutes 20 seconds.
+			if(MinutesSave < 0)
+			{
+				MinutesSave += 60;
+				HourSave--;
+			}
+			
 			// Example: start 10:50:00, now 11:20:30 gives HourSave 0, MinutesSave 30, SecundsSave
 			// 30, so Vsego = 1830.
 			int Vsego = HourSave*3600 + MinutesSave*60 + SecundsSave;

@@ -50,9 +50,11 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void Bonus_ElapsedAcrossMinuteBorrow_TwoHoursPastShowsBonusAndRestarts () {
+	public void Bonus_ElapsedAcrossBorrows_TwoHoursPastShowsBonusAndRestarts () {
 		Igra.Nachat ();
 		Bonus B = Zapustit (Seychas => new TimeSpan (0, Seychas.Minute + 1, 0), out int Ostatok);
+		Assert.Equal (Pokaz (Ostatok), B.Times.text);
+		B = Zapustit (Seychas => TimeSpan.FromSeconds (7200 - Math.Max (1, 59 - Seychas.Second)), out Ostatok);
 		Assert.Equal (Pokaz (Ostatok), B.Times.text);
 		B = Zapustit (Seychas => new TimeSpan (2, 5, 0), out Ostatok);
 		Assert.True (B.GOBonus.activeSelf);
