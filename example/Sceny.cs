@@ -61,7 +61,7 @@ public static class Sceny {
 	/// A board of Storona x Storona tiles laid in a snake, so that each tile touches the next;
 	/// the words of the given lengths lie on it one after another.
 	/// </summary>
-	public static void Doska (int Storona, int[] Dliny, string Slozhnost, bool Tutorial) {
+	static void Doska (int Storona, int[] Dliny, string Slozhnost, bool Tutorial) {
 		int N = Storona * Storona;
 		GameObject Pole = new GameObject ("GamePole");
 		RasstanovkaBukv Rass = Pole.AddComponent<RasstanovkaBukv> ();
