@@ -31,35 +31,23 @@ public static class Program {
 		Language Yazyk = UnityEngine.Object.FindObjectOfType<Language> ();
 		ButtonPlay Play = UnityEngine.Object.FindObjectOfType<ButtonPlay> ();
 		ButtonPodskazka Podsk = UnityEngine.Object.FindObjectOfType<ButtonPodskazka> ();
-		string Soobsh = "";
-		if (Yazyk != null && (Stroka == "rus" || Stroka == "eng")) {
-			if (Stroka == "rus")
-				Yazyk.Rus ();
-			else
-				Yazyk.Eng ();
-		} else if (Play != null && (Stroka == "easy" || Stroka == "medium" || Stroka == "hard")) {
-			if (Stroka == "easy")
-				Play.Easy ();
-			else if (Stroka == "medium")
-				Play.Medium ();
-			else
-				Play.Hard ();
-			Play.Load ();
-		} else if (Podsk != null && (Stroka == "hint" || Stroka == "clock" || Stroka == "word")) {
-			if (Stroka == "hint")
-				Podsk.Open ();
-			else if (Stroka == "clock")
-				Podsk.OpenFirstAndEnd ();
-			else
-				Podsk.OpenSlovo ();
-			PlayerLoop.Frame (Kadr);
-			Soobsh = Soobschenie ();
-		} else if (Podsk != null && Plitki (Stroka) != null) {
-			Svayp (Plitki (Stroka));
-			Soobsh = Soobschenie ();
-		} else {
-			return "not understood here: " + Stroka;
+		switch (Stroka) {
+		case "rus" when Yazyk != null: Yazyk.Rus (); break;
+		case "eng" when Yazyk != null: Yazyk.Eng (); break;
+		case "easy" when Play != null: Play.Easy (); Play.Load (); break;
+		case "medium" when Play != null: Play.Medium (); Play.Load (); break;
+		case "hard" when Play != null: Play.Hard (); Play.Load (); break;
+		case "hint" when Podsk != null: Podsk.Open (); PlayerLoop.Frame (Kadr); break;
+		case "clock" when Podsk != null: Podsk.OpenFirstAndEnd (); PlayerLoop.Frame (Kadr); break;
+		case "word" when Podsk != null: Podsk.OpenSlovo (); PlayerLoop.Frame (Kadr); break;
+		default:
+			int[] Nomera = Podsk != null ? Plitki (Stroka) : null;
+			if (Nomera == null)
+				return "not understood here: " + Stroka;
+			Svayp (Nomera);
+			break;
 		}
+		string Soobsh = Soobschenie ();
 		Dozhdatsya ();
 		return Soobsh;
 	}
