@@ -2,7 +2,8 @@
  * Sits on the found-word message. While x is set, the message fades, UskoreniePropad times faster
  * when a new swipe hurries it; faded out, it hides and Proverka checks the board. s counts the
  * board's found words; once it reaches the word count, the level is passed: the tutorial leads to
- * the Menu, any other board clears its saved state and loads its scene again for the next board.
+ * the Menu, any other board clears its saved state and its bonus count and loads its scene again
+ * for the next board.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -44,6 +45,7 @@ public class IschezanieUgSlova : MonoBehaviour {
 			Yazyk = "RUS";
 		PlayerPrefs.SetInt ("Level", PlayerPrefs.GetInt ("Level") + 1);
 		PlayerPrefs.SetInt ("Level" + Upr.RastBukv.Slozhnost + Yazyk, 0);
+		PlayerPrefs.SetInt ("PodskazkiPlus" + Upr.RastBukv.Slozhnost + Yazyk, 0);
 		for (int i = 0; i < Upr.Bukvy.Length; i++) {
 			PlayerPrefs.DeleteKey (Application.loadedLevel.ToString () + Yazyk + i);
 			PlayerPrefs.DeleteKey (Application.loadedLevel.ToString () + "Podskazki" + Yazyk + i);

@@ -88,7 +88,7 @@ public class DoskaTests {
 	[InlineData ("Easy", 1)]
 	[InlineData ("Medium", 2)]
 	[InlineData ("Hard", 2)]
-	public void Swipe_NoBonusPastBoardCap (string Scena, int Predel) {
+	public void Swipe_NoBonusPastBoardCap_NextBoardRollsAgain (string Scena, int Predel) {
 		Igra.Nachat ();
 		PlayerPrefs.SetInt ("PodskazkiPlus" + Scena + "ENG", Predel);
 		Igra.Zagruzit (Scena);
@@ -96,6 +96,9 @@ public class DoskaTests {
 			Program.Svayp (Igra.Slovo (w));
 		Assert.Equal (0, PlayerPrefs.GetInt ("Podskazki") + PlayerPrefs.GetInt ("PodskazkiChasy") + PlayerPrefs.GetInt ("PodskazkiSlovo"));
 		Assert.Equal (Predel, PlayerPrefs.GetInt ("PodskazkiPlus" + Scena + "ENG"));
+		Program.Dozhdatsya ();
+		Assert.Equal (1, PlayerPrefs.GetInt ("Level"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("PodskazkiPlus" + Scena + "ENG"));
 	}
 
 	[Fact]
