@@ -121,6 +121,12 @@ public class Bonus : MonoBehaviour {
 				MinutesSave += 60;
 				HourSave--;
 			}
+			// Still below zero, the start lies later in this hour on an earlier day: start
+			// 12:37:35, now 12:27:35 is 23 hours 50 minutes.
+			if(HourSave < 0)
+			{
+				HourSave += 24;
+			}
 			
 			// Example: start 10:50:00, now 11:20:30 gives HourSave 0, MinutesSave 30, SecundsSave
 			// 30, so Vsego = 1830.

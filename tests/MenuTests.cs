@@ -54,8 +54,10 @@ public class MenuTests {
 		Igra.Nachat ();
 		Bonus B = Zapustit (Seychas => new TimeSpan (0, Seychas.Minute + 1, 0), out int Ostatok);
 		Assert.Equal (Pokaz (Ostatok), B.Times.text);
-		B = Zapustit (Seychas => TimeSpan.FromSeconds (7200 - Math.Max (1, 59 - Seychas.Second)), out Ostatok);
+		B = Zapustit (Seychas => TimeSpan.FromSeconds (7200 - Math.Max (2, 59 - Seychas.Second)), out Ostatok);
 		Assert.Equal (Pokaz (Ostatok), B.Times.text);
+		B = Zapustit (Seychas => TimeSpan.FromDays (1) - TimeSpan.FromSeconds (Math.Max (1, 3599 - Seychas.Minute * 60 - Seychas.Second)), out Ostatok);
+		Assert.True (B.GOBonus.activeSelf);
 		B = Zapustit (Seychas => new TimeSpan (2, 5, 0), out Ostatok);
 		Assert.True (B.GOBonus.activeSelf);
 		Assert.Equal ("BONUS: 1'59'59", B.Times.text);
