@@ -1,18 +1,24 @@
 /*
- * The terminal host: does the engine's part for the game. It loads the first scene, runs frames
- * through the engine stand-in, turns typed lines into the touches and button clicks that the
- * engine would deliver, and prints what the screen would show.
+ * The terminal host: does the engine's part for the game. It keeps the saved values in a file,
+ * loads the first scene, runs frames through the engine stand-in (between typed lines, the time
+ * that passed on the clock), turns typed lines into the touches and button clicks that the engine
+ * would deliver, and prints what the screen would show.
  */
 using System;
+using System.Diagnostics;
 using UnityEngine;
 using UnityEngine.UI;
 
 public static class Program {
 	/// <summary>Seconds of one frame.</summary>
 	public const float Kadr = 0.1f;
+	/// <summary>The saved values between runs, in the folder that the game is started from.</summary>
+	const string Sohranenie = "PlayerPrefs.json";
+	static readonly Stopwatch Chasy = Stopwatch.StartNew ();
 
 	public static void Main () {
 		Console.OutputEncoding = System.Text.Encoding.UTF8;
+		PlayerPrefs.file = Sohranenie;
 		Sceny.Zaregistrirovat ();
 		Application.LoadLevel (Sceny.Pervaya);
 		Dozhdatsya ();
@@ -22,6 +28,7 @@ public static class Program {
 			Stroka = Stroka.Trim ().ToLowerInvariant ();
 			if (Stroka == "quit")
 				break;
+			Projti ();
 			Pokazat (Vypolnit (Stroka));
 		}
 	}
@@ -31,6 +38,8 @@ public static class Program {
 		Language Yazyk = UnityEngine.Object.FindObjectOfType<Language> ();
 		ButtonPlay Play = UnityEngine.Object.FindObjectOfType<ButtonPlay> ();
 		ButtonPodskazka Podsk = UnityEngine.Object.FindObjectOfType<ButtonPodskazka> ();
+		Bonus B = Najti<Bonus> ();
+		BuyInShop Buy = Najti<BuyInShop> ();
 		switch (Stroka) {
 		case "rus" when Yazyk != null: Yazyk.Rus (); break;
 		case "eng" when Yazyk != null: Yazyk.Eng (); break;
@@ -40,6 +49,22 @@ public static class Program {
 		case "hint" when Podsk != null: Podsk.Open (); PlayerLoop.Frame (Kadr); break;
 		case "clock" when Podsk != null: Podsk.OpenFirstAndEnd (); PlayerLoop.Frame (Kadr); break;
 		case "word" when Podsk != null: Podsk.OpenSlovo (); PlayerLoop.Frame (Kadr); break;
+		case "menu" when Podsk != null: Application.LoadLevel ("Menu"); break;
+		case "chest 1" when B != null && B.GOBonus.activeInHierarchy: B.OpenOne (); break;
+		case "chest 2" when B != null && B.GOBonus.activeInHierarchy: B.OpenTwo (); break;
+		case "chest 3" when B != null && B.GOBonus.activeInHierarchy: B.OpenThree (); break;
+		case "offer hints" when Buy != null: Buy.BuyKolbochki (); break;
+		case "offer clocks" when Buy != null: Buy.BuyChasy (); break;
+		case "offer words" when Buy != null: Buy.BuyPalochki (); break;
+		case "offer unlimited" when Buy != null: Buy.BuyUnlimited (); break;
+		case "buy" when Buy != null: Buy.Buy (); break;
+		case "restore" when Buy != null: Buy.Restores (); break;
+		case "sound" when B != null: Najti<Sound> ().Smena (); break;
+		case "left" when B != null: Protyanut (new Vector2 (800, 960), new Vector2 (500, 960)); break;
+		case "right" when B != null: Protyanut (new Vector2 (500, 960), new Vector2 (800, 960)); break;
+		case "up" when B != null: Protyanut (new Vector2 (540, 800), new Vector2 (540, 1100)); break;
+		case "down" when B != null: Protyanut (new Vector2 (540, 1100), new Vector2 (540, 800)); break;
+		case "panel" when B != null: Najti<VyvodScrolla> ().Act (); break;
 		default:
 			int[] Nomera = Podsk != null ? Plitki (Stroka) : null;
 			if (Nomera == null)
@@ -69,14 +94,31 @@ public static class Program {
 	/// </summary>
 	public static void Svayp (params int[] Nomera) {
 		GameObject[] Bukvy = UnityEngine.Object.FindObjectOfType<RasstanovkaBukv> ().Bukvy;
-		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Began, Bukvy [Nomera [0]]));
+		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Began, Bukvy [Nomera [0]].transform.position));
 		foreach (int Nomer in Nomera)
-			PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Moved, Bukvy [Nomer]));
-		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Ended, Bukvy [Nomera [Nomera.Length - 1]]));
+			PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Moved, Bukvy [Nomer].transform.position));
+		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Ended, Bukvy [Nomera [Nomera.Length - 1]].transform.position));
 	}
 
-	static Touch Kasanie (TouchPhase Faza, GameObject Plitka) {
-		return new Touch { phase = Faza, position = Plitka.transform.position };
+	/// <summary>One drag, a frame a touch: it begins at Ot, moves to Do and ends there.</summary>
+	static void Protyanut (Vector2 Ot, Vector2 Do) {
+		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Began, Ot));
+		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Moved, Do));
+		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Ended, Do));
+	}
+
+	static Touch Kasanie (TouchPhase Faza, Vector2 Mesto) {
+		return new Touch { phase = Faza, position = Mesto };
+	}
+
+	static T Najti<T> () where T : Component {
+		return UnityEngine.Object.FindObjectOfType<T> ();
+	}
+
+	/// <summary>Runs the time that passed on the clock and not yet in frames, a frame of at most a second at a time.</summary>
+	static void Projti () {
+		for (double Ostalos = Chasy.Elapsed.TotalSeconds - Time.time; Ostalos > 0; Ostalos -= 1)
+			PlayerLoop.Frame ((float)Math.Min (Ostalos, 1));
 	}
 
 	/// <summary>Runs frames until the screen is still: messages gone, scene loads done, counts shown.</summary>
@@ -94,6 +136,9 @@ public static class Program {
 				return false;
 		foreach (Upravlenila Upr in UnityEngine.Object.FindObjectsOfType<Upravlenila> ())
 			if (Upr.UgadIznSize)
+				return false;
+		foreach (VyvodScrolla Vyvod in UnityEngine.Object.FindObjectsOfType<VyvodScrolla> ())
+			if (Vyvod.d || Vyvod.g && !Vyvod.a)
 				return false;
 		return UnityEngine.Object.FindObjectsOfType<IschezanieUgSlova> ().Length == 0
 			&& UnityEngine.Object.FindObjectsOfType<DeactAnimka> ().Length == 0;
@@ -129,11 +174,38 @@ public static class Program {
 		RasstanovkaBukv Rass = UnityEngine.Object.FindObjectOfType<RasstanovkaBukv> ();
 		if (UnityEngine.Object.FindObjectOfType<Language> () != null)
 			Console.WriteLine ("Choose a language: rus or eng");
-		else if (Play != null)
+		else if (Play != null) {
 			Console.WriteLine (Play.NameSlozhnost.text + ". Play: easy, medium or hard");
-		else if (Rass != null)
+			Menu ();
+		} else if (Rass != null)
 			Doska (Rass);
 		Console.WriteLine ("(quit ends)");
+	}
+
+	/// <summary>The Menu's other parts, a line each, and what can be typed for them.</summary>
+	static void Menu () {
+		string Zagolovki = "";
+		foreach (LanguageForText L in UnityEngine.Object.FindObjectsOfType<LanguageForText> ())
+			Zagolovki += (Zagolovki == "" ? "" : " | ") + L.GetComponent<Text> ().text + (L.Imgs ? " [" + L.Img.sprite.name + "]" : "");
+		Console.WriteLine ("Pages: " + Zagolovki);
+		Bonus B = Najti<Bonus> ();
+		string Sunduki = "";
+		for (int i = 0; i < 3 && B.GOBonus.activeInHierarchy; i++)
+			Sunduki += (i == 0 ? "; chests: " : ", ") + (i + 1) + " " + (B.Kolbochki [i].activeSelf ? "gave a hint" : B.Chasy [i].activeSelf
+				? "gave a clock" : B.Palochki [i].activeSelf ? "gave a word" : "closed");
+		Console.WriteLine (B.Times.text + Sunduki);
+		BuyInShop Buy = Najti<BuyInShop> ();
+		string Vybor = Buy.Kolbochki.color.a > 0.5f ? "hints" : Buy.Chasy.color.a > 0.5f ? "clocks" : Buy.Palochki.color.a > 0.5f ? "words" : "unlimited";
+		Console.WriteLine ("Shop: offer " + Vybor + (Buy.ComplitedUnlimited.activeSelf ? ", Unlimited bought" : ", Unlimited not bought")
+			+ "; you have hints " + PlayerPrefs.GetInt ("Podskazki") + ", clocks " + PlayerPrefs.GetInt ("PodskazkiChasy")
+			+ ", words " + PlayerPrefs.GetInt ("PodskazkiSlovo"));
+		Sound Zvuk = Najti<Sound> ();
+		Console.WriteLine ("Sound " + (Zvuk.But1.GetComponent<Image> ().sprite == Zvuk.Vykl ? "off" : "on"));
+		Console.WriteLine ("Page " + (Math.Round (-Najti<Scroll> ().transform.localPosition.x / 540) + 1) + " of 3; info text at "
+			+ Najti<ScrollInfo> ().Scroll.localPosition.y + "; quick access " + (Najti<VyvodScrolla> ().Panel.activeSelf ? "open" : "closed"));
+		Console.WriteLine ("Progress " + Najti<SliderProjdenoLevels> ().txt.text + ", sun " + Najti<SolnceProgress> ().GetComponent<Image> ().sprite.name);
+		Console.WriteLine ("Also: chest 1, 2 or 3 (while the chests show); offer hints, clocks, words or unlimited; buy; restore; sound;"
+			+ " left, right (pages); up, down (info); panel");
 	}
 
 	/// <summary>Tile number and letter, row by row as they lie: * found, ? hinted.</summary>
@@ -152,6 +224,6 @@ public static class Program {
 		}
 		Console.WriteLine (Upr.Score.text + "  hints: " + Podsk.Podskazki.text + ", clocks: " + Podsk.PodskazkiChasy.text
 			+ ", words: " + Podsk.PodskazkiSlovo.text);
-		Console.WriteLine ("Swipe: tile numbers in turn (0 1 2); or hint, clock, word");
+		Console.WriteLine ("Swipe: tile numbers in turn (0 1 2); or hint, clock, word; menu goes back");
 	}
 }

@@ -46,6 +46,11 @@ public static class Sceny {
 		Zastavka.AddComponent<InicReklama> ();
 	}
 
+	/// <summary>
+	/// The Menu: the difficulty and Play, three pages with their headings, the bonus and its
+	/// chests, the shop, the sound switch, the info page with its quick-access panel, and the
+	/// progress over the count of boards passed.
+	/// </summary>
 	static void Menu () {
 		GameObject Knopka = new GameObject ("ButtonPlay");
 		ButtonPlay Play = Knopka.AddComponent<ButtonPlay> ();
@@ -55,6 +60,100 @@ public static class Sceny {
 		Play.HardImg = Kartinka ("HardImg");
 		Play.SlozhnostMenu = Kartinka ("SlozhnostMenu");
 		Play.NameSlozhnost = Tekst ("NameSlozhnost", null);
+
+		GameObject Stranicy = new GameObject ("Pages");
+		Stranicy.AddComponent<Scroll> ().Speed = 20;
+		LanguageForText Logo = Zagolovok ("Play", "Играть", Stranicy.transform);
+		Logo.Imgs = true;
+		Logo.Img = Kartinka ("Logo");
+		Logo.EngSpr = Spr ("LogoENG");
+		Logo.RusSpr = Spr ("LogoRUS");
+		Zagolovok ("Bonus and shop", "Бонус и магазин", Stranicy.transform);
+		Zagolovok ("Settings and info", "Настройки и справка", Stranicy.transform);
+
+		Bonus B = new GameObject ("Bonus").AddComponent<Bonus> ();
+		B.Times = Tekst ("Times", null);
+		B.GOBonus = new GameObject ("GOBonus");
+		B.Kolbochki = Ikonki ("Kolbochka", B.GOBonus.transform);
+		B.Chasy = Ikonki ("Chasy", B.GOBonus.transform);
+		B.Palochki = Ikonki ("Palochka", B.GOBonus.transform);
+		B.GOBonus.SetActive (false);
+
+		GameObject Magazin = new GameObject ("Shop");
+		Magazin.tag = "Shop";
+		Magazin.AddComponent<Purchaser20> ();
+		BuyInShop Buy = new GameObject ("BuyInShop").AddComponent<BuyInShop> ();
+		Buy.Kolbochki = Kartinka ("Kolbochki");
+		Buy.KolbochkiMini = Kartinka ("KolbochkiMini");
+		Buy.Chasy = Kartinka ("Chasy");
+		Buy.ChasyMini = Kartinka ("ChasyMini");
+		Buy.Palochki = Kartinka ("Palochki");
+		Buy.PalochkiMini = Kartinka ("PalochkiMini");
+		Buy.Unlimited = Kartinka ("Unlimited");
+		Buy.UnlimGO = Buy.Unlimited.gameObject;
+		Buy.ComplitedUnlimited = new GameObject ("ComplitedUnlimited");
+		Buy.ComplitedUnlimited.SetActive (false);
+
+		Sound Zvuk = new GameObject ("Sound").AddComponent<Sound> ();
+		Zvuk.Vkl = Spr ("SoundOn");
+		Zvuk.Vykl = Spr ("SoundOff");
+		Zvuk.But1 = Kartinka ("SoundButton1", Zvuk.Vkl).gameObject;
+		Zvuk.But2 = Kartinka ("SoundButton2", Zvuk.Vkl).gameObject;
+		Zvuk.But3 = Kartinka ("SoundButton3", Zvuk.Vkl).gameObject;
+
+		Transform TekstInfo = Tekst ("TextInfo", null).transform;
+		Slider Polzunok = new GameObject ("SliderInfo").AddComponent<Slider> ();
+		ScrollTextInfoSlider Sled = Polzunok.gameObject.AddComponent<ScrollTextInfoSlider> ();
+		Sled._slider = Polzunok;
+		Sled.ScrollText = TekstInfo;
+		ScrollInfo Info = new GameObject ("Info").AddComponent<ScrollInfo> ();
+		Info._slider = Polzunok;
+		Info.Scroll = TekstInfo;
+		VyvodScrolla Vyvod = new GameObject ("VyvodScrolla").AddComponent<VyvodScrolla> ();
+		Vyvod.GO = new GameObject[3];
+		for (int i = 0; i < Vyvod.GO.Length; i++) {
+			Vyvod.GO [i] = new GameObject ("BystryjDostup" + i);
+			Vyvod.GO [i].AddComponent<BystryjDostupInfo> ();
+			Vyvod.GO [i].SetActive (false);
+		}
+		Vyvod.ButtonScroll = new GameObject ("ButtonScroll").transform;
+		Vyvod.ButtonScroll.localPosition = new Vector2 (400, 0);
+		Vyvod.v2 = new Vector2 (100, 0);
+		Vyvod.Slid = Polzunok.gameObject;
+		Vyvod.Scroll = TekstInfo;
+		Vyvod.Panel = new GameObject ("Panel");
+		Vyvod.Panel.SetActive (false);
+
+		SliderProjdenoLevels Projdeno = new GameObject ("SliderProjdenoLevels").AddComponent<SliderProjdenoLevels> ();
+		Projdeno.gameObject.AddComponent<Slider> ();
+		Projdeno.NamePP = "Level";
+		Projdeno.x = true;
+		Projdeno.txt = Tekst ("ProjdenoLevels", null);
+		SolnceProgress Solnce = new GameObject ("Solnce").AddComponent<SolnceProgress> ();
+		Solnce.NamePP = "Level";
+		Solnce.Img = new Sprite[5];
+		for (int i = 0; i < Solnce.Img.Length; i++)
+			Solnce.Img [i] = Spr ("Solnce" + i);
+		Solnce.gameObject.AddComponent<Image> ().sprite = Solnce.Img [Solnce.Img.Length - 1];
+	}
+
+	/// <summary>A heading shown in the chosen language.</summary>
+	static LanguageForText Zagolovok (string ENG, string RUS, Transform Roditel) {
+		LanguageForText L = Tekst ("Zagolovok", Roditel).gameObject.AddComponent<LanguageForText> ();
+		L.ENG = ENG;
+		L.RUS = RUS;
+		return L;
+	}
+
+	/// <summary>Three hidden icons, one a chest, that show what each chest gave.</summary>
+	static GameObject[] Ikonki (string Imya, Transform Roditel) {
+		GameObject[] Go = new GameObject[3];
+		for (int i = 0; i < Go.Length; i++) {
+			Go [i] = new GameObject (Imya + i);
+			Go [i].transform.SetParent (Roditel);
+			Go [i].SetActive (false);
+		}
+		return Go;
 	}
 
 	/// <summary>
@@ -152,22 +251,27 @@ public static class Sceny {
 		return Go.AddComponent<Text> ();
 	}
 
-	static Image Kartinka (string Imya) {
+	static Image Kartinka (string Imya, Sprite Risunok = null) {
 		Image Img = new GameObject (Imya).AddComponent<Image> ();
-		Img.sprite = new Sprite ();
+		Img.sprite = Risunok ?? new Sprite ();
 		return Img;
+	}
+
+	/// <summary>A blank picture that only has a name.</summary>
+	static Sprite Spr (string Imya) {
+		return new Sprite { name = Imya };
 	}
 
 	static void Zapolnit (Slovar S) {
 		S.Three = "КОТ ДОМ СОК ЛЕС МИР СЫР ЛУК МАК ДУБ ЖУК КИТ НОС РОТ САД ЧАЙ ШАР СОН ГОЛ ПОЛ ЛУГ ЧАС БОР ДЫМ ЗУБ ПАР РАК СУП ЛОБ ЯМА ОСА".Split (' ');
-		S.Four = "ЛИСА ВОЛК РЫБА ЗИМА ЛЕТО ГОРА РЕКА ЛУНА ВОДА НОГА РУКА СТОЛ СТУЛ ОКНО МОРЕ ПОЛЕ НЕБО СНЕГ ХЛЕБ СЛОН МЫШЬ УТКА СОВА КОЗА ГРИБ ЦВЕТ ЛИСТ КУСТ МОСТ ПАРК ТОРТ".Split (' ');
+		S.Four = "ЛИСА ВОЛК РЫБА ЗИМА ЛЕТО ГОРА РЕКА ЛУНА ВОДА НОГА РУКА СТОЛ СТУЛ ОКНО МОРЕ ПОЛЕ НЕБО СНЕГ ХЛЕБ СЛОН МЫШЬ УТКА СОВА КОЗА ГРИБ ЦВЕТ ЛИСТ КУСТ МОСТ ПАРК ТОРТ ЗВУК ШКАФ КОНЬ ДЕНЬ НОЧЬ ТЕНЬ ЛОСЬ ЛАПА ЛУЖА ЛИПА ИГРА КАША КИНО КОРА КРОТ НОТА ПЛОТ РОЗА СЕНО СОЛЬ ТИГР ТУЧА ШУБА ЮБКА ЗОНТ ЗАЯЦ ЖАБА ДЫНЯ ГУСЬ ВАЗА".Split (' ');
 		S.Five = "КНИГА ДВЕРЬ ДОЖДЬ ЗВЕРЬ ЛОЖКА ПЕСОК ВЕТЕР СУМКА ТРАВА ВЕСНА ОСЕНЬ ПТИЦА КОШКА ГОРОД РУЧКА ВИШНЯ ГРУША ЛИМОН ШКОЛА ПОЕЗД МЕТРО ЛОДКА ЗАМОК ЧАШКА ДИВАН РЕЧКА ЛЕНТА ПАЛЕЦ КАРТА СВЕЧА".Split (' ');
 		S.Six = "СОБАКА ДОРОГА ОБЛАКО ЯБЛОКО ЗВЕЗДА СОЛНЦЕ ДЕРЕВО МАШИНА КОРОВА ЛОШАДЬ ОГУРЕЦ ГОЛУБЬ ВОРОНА СИНИЦА КАМЕНЬ ПАМЯТЬ ГАЗЕТА ЖУРНАЛ ЧАЙНИК ЦВЕТОК ОСТРОВ СЕРДЦЕ ПОГОДА РАДУГА ДРУЖБА ПИСЬМО ХОККЕЙ ФУТБОЛ ТЕННИС".Split (' ');
 		S.Seven = "КАРТИНА ПЛАНЕТА МЕДВЕДЬ ЛЯГУШКА ПОМИДОР МОРКОВЬ КАПУСТА ПЛОЩАДЬ ТЕТРАДЬ ПОДАРОК ПАЛАТКА ЗЕРКАЛО КОМНАТА БАБОЧКА КОНФЕТА ПЕЧЕНЬЕ ТАРЕЛКА ПОДУШКА КРОВАТЬ САМОВАР ТЕЛЕФОН ВЕРБЛЮД ПАНТЕРА ДЕЛЬФИН ПИНГВИН ОРКЕСТР СКРИПКА КОРАБЛЬ".Split (' ');
 		S.Eight = "ПОРТФЕЛЬ ПРАЗДНИК СТРЕКОЗА АПЕЛЬСИН ЧЕРЕПАХА КРОКОДИЛ ЛИСТОПАД СНЕГОВИК КАРАНДАШ ПРОГУЛКА КЛУБНИКА ВИНОГРАД КУКУРУЗА МУЗЫКАНТ ХУДОЖНИК СВЕТОФОР КАРУСЕЛЬ ЛАСТОЧКА ПЕРЕМЕНА СКАМЕЙКА КОРЗИНКА ПЕТРУШКА БАКЛАЖАН ПИРОЖНОЕ ОБЕЗЬЯНА СНЕГОПАД ГРУЗОВИК МОТОЦИКЛ ГОЛУБИКА БРУСНИКА АСТРОНОМ ТЕЛЕСКОП ПИСАТЕЛЬ ЧИТАТЕЛЬ".Split (' ');
 		S.Nine = "ВЕЛОСИПЕД КОМПЬЮТЕР ТЕЛЕВИЗОР ЗЕМЛЯНИКА ПОДСОЛНУХ СТРОИТЕЛЬ ЖАВОРОНОК КУРОПАТКА ЗВЕЗДОЧКА БУТЕРБРОД КАЛЕНДАРЬ ДИРИЖАБЛЬ ПОЧТАЛЬОН ПЛАТФОРМА ПОЛОТЕНЦЕ ОДУВАНЧИК ЭКСКУРСИЯ ТАНЦОВЩИК ШАХМАТИСТ ФЕЙЕРВЕРК КАРТОФЕЛЬ КОСМОНАВТ МИКРОСКОП УНИВЕРМАГ ПРОГРАММА ЧЕМПИОНАТ".Split (' ');
 		S.ThreeENG = "CAT DOG SUN SKY SEA CUP BOX HAT PEN MAP BUS CAR EGG ICE JAM KEY LOG OWL PIG RAT ANT BEE COW FOX HEN RUG TOY WEB ZOO ARM".Split (' ');
-		S.FourENG = "TREE BIRD FISH STAR MOON RAIN SNOW WIND LAKE SAND BOOK DOOR BELL CAKE MILK BEAR FROG LION WOLF DUCK GOAT SHIP BOAT KITE LAMP ROSE LEAF FARM HILL NEST".Split (' ');
+		S.FourENG = "TREE BIRD FISH STAR MOON RAIN SNOW WIND LAKE SAND BOOK DOOR BELL CAKE MILK BEAR FROG LION WOLF DUCK GOAT SHIP BOAT KITE LAMP ROSE LEAF FARM HILL NEST DEER SEAL CRAB MOTH HAWK SWAN DOVE CORN PEAR PLUM LIME RICE SOUP BOWL FORK DESK SOFA BATH ROOF WALL GATE ROAD CAVE ROCK WAVE FIRE GOLD RING DRUM FLAG".Split (' ');
 		S.FiveENG = "APPLE HOUSE RIVER CLOUD GRASS PLANT CHAIR TABLE BREAD HONEY HORSE MOUSE TIGER SHEEP WHALE TRAIN PLANE CLOCK SPOON PIANO BEACH STONE LEMON MANGO GRAPE STORM OCEAN NIGHT".Split (' ');
 		S.SixENG = "FLOWER GARDEN FOREST ISLAND BRIDGE CASTLE WINDOW PENCIL ORANGE BANANA CHEESE COFFEE RABBIT MONKEY TURTLE PARROT DONKEY SPIDER CARROT POTATO TOMATO ROCKET PLANET WINTER SUMMER SPRING AUTUMN GUITAR CANDLE".Split (' ');
 		S.SevenENG = "RAINBOW BLANKET KITCHEN BEDROOM MORNING EVENING PICTURE LIBRARY TEACHER DOLPHIN PENGUIN GIRAFFE CHICKEN OCTOPUS LOBSTER PUMPKIN CABBAGE PEACOCK TRUMPET COMPASS LANTERN BALLOON CAPTAIN HOLIDAY JOURNEY MONSTER THUNDER".Split (' ');

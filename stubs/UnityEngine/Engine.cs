@@ -1,29 +1,55 @@
 /*
  * Stand-in for the Unity engine (not the engine itself): saved values, frame time, touches, scene
  * loading and the player loop. A host builds each scene in code and registers it by name, then
- * calls PlayerLoop.Frame once a frame; saved values are kept in memory for the run.
+ * calls PlayerLoop.Frame once a frame; saved values are kept in memory for the run, and in a
+ * file when the host names one.
  */
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
+using System.Text.Json;
 
 namespace UnityEngine
 {
 	public static class PlayerPrefs
 	{
 		internal static Dictionary<string, object> values = new Dictionary<string, object> ();
+		static string path;
+
+		/// <summary>
+		/// The file that keeps the values between runs: naming it reads the values it holds, and
+		/// each Set or DeleteKey writes them all. Unnamed, they live in memory for the run.
+		/// </summary>
+		public static string file {
+			get { return path; }
+			set {
+				path = value;
+				if (File.Exists (path))
+					foreach (KeyValuePair<string, JsonElement> kv in JsonSerializer.Deserialize<Dictionary<string, JsonElement>> (File.ReadAllText (path)))
+						values[kv.Key] = kv.Value.ValueKind == JsonValueKind.String ? kv.Value.GetString () : (object)kv.Value.GetInt32 ();
+			}
+		}
 
 		public static int GetInt (string key) { return values.TryGetValue (key, out object v) && v is int i ? i : 0; }
-		public static void SetInt (string key, int value) { values[key] = value; }
+		public static void SetInt (string key, int value) { values[key] = value; Save (); }
 		public static float GetFloat (string key) { return values.TryGetValue (key, out object v) && v is float f ? f : 0f; }
 		public static string GetString (string key) { return values.TryGetValue (key, out object v) && v is string s ? s : ""; }
-		public static void SetString (string key, string value) { values[key] = value; }
-		public static void DeleteKey (string key) { values.Remove (key); }
+		public static void SetString (string key, string value) { values[key] = value; Save (); }
+		public static void DeleteKey (string key) { values.Remove (key); Save (); }
+
+		static void Save ()
+		{
+			if (path != null)
+				File.WriteAllText (path, JsonSerializer.Serialize (values));
+		}
 	}
 
 	public static class Time
 	{
 		public static float deltaTime { get; internal set; }
+		/// <summary>Seconds of all the frames run.</summary>
+		public static float time { get; internal set; }
 	}
 
 	public enum TouchPhase { Began, Moved, Ended }
@@ -115,6 +141,7 @@ namespace UnityEngine
 		public static void Frame (float deltaTime, params Touch[] touches)
 		{
 			Time.deltaTime = deltaTime;
+			Time.time += deltaTime;
 			Input.touches = touches;
 			bool woke = true;
 			while (woke) {
