@@ -107,7 +107,7 @@ public static class Program {
 		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Ended, Do));
 	}
 
-	static Touch Kasanie (TouchPhase Faza, Vector2 Mesto) {
+	public static Touch Kasanie (TouchPhase Faza, Vector2 Mesto) {
 		return new Touch { phase = Faza, position = Mesto };
 	}
 
@@ -190,7 +190,7 @@ public static class Program {
 		Console.WriteLine ("Pages: " + Zagolovki);
 		Bonus B = Najti<Bonus> ();
 		string Sunduki = "";
-		for (int i = 0; i < 3 && B.GOBonus.activeInHierarchy; i++)
+		for (int i = 0; i < B.Kolbochki.Length && B.GOBonus.activeInHierarchy; i++)
 			Sunduki += (i == 0 ? "; chests: " : ", ") + (i + 1) + " " + (B.Kolbochki [i].activeSelf ? "gave a hint" : B.Chasy [i].activeSelf
 				? "gave a clock" : B.Palochki [i].activeSelf ? "gave a word" : "closed");
 		Console.WriteLine (B.Times.text + Sunduki);

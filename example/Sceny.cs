@@ -145,7 +145,7 @@ public static class Sceny {
 		return L;
 	}
 
-	/// <summary>Three hidden icons, one a chest, that show what each chest gave.</summary>
+	/// <summary>Three hidden icons, one per chest, that show what each chest gave.</summary>
 	static GameObject[] Ikonki (string Imya, Transform Roditel) {
 		GameObject[] Go = new GameObject[3];
 		for (int i = 0; i < Go.Length; i++) {

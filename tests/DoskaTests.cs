@@ -7,7 +7,7 @@ public class DoskaTests {
 	static string Bukva (int i) { return Igra.Upr.RastBukv.Bukvy [i].GetComponentInChildren<Text> ().text; }
 
 	static void Kadr (TouchPhase Faza, int Plitka) {
-		PlayerLoop.Frame (Program.Kadr, Igra.Kasanie (Faza, Igra.Upr.RastBukv.Bukvy [Plitka].transform.position));
+		PlayerLoop.Frame (Program.Kadr, Program.Kasanie (Faza, Igra.Upr.RastBukv.Bukvy [Plitka].transform.position));
 	}
 
 	[Fact]

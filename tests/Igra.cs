@@ -32,10 +32,6 @@ static class Igra {
 		return Enumerable.Range (Dliny.Take (w).Sum (), Dliny [w]).ToArray ();
 	}
 
-	public static Touch Kasanie (TouchPhase Faza, Vector2 Mesto) {
-		return new Touch { phase = Faza, position = Mesto };
-	}
-
 	public static T Novyj<T> () where T : Component, new() {
 		return new GameObject (typeof (T).Name).AddComponent<T> ();
 	}

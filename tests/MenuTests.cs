@@ -131,9 +131,9 @@ public class MenuTests {
 		Scroll S = Igra.Novyj<Scroll> ();
 		S.Speed = 20;
 		PlayerLoop.Frame (0.1f);
-		PlayerLoop.Frame (0.1f, Igra.Kasanie (TouchPhase.Began, new Vector2 (500, 900)));
-		PlayerLoop.Frame (0.1f, Igra.Kasanie (TouchPhase.Moved, new Vector2 (200, 900)));
-		PlayerLoop.Frame (0.1f, Igra.Kasanie (TouchPhase.Ended, new Vector2 (200, 900)));
+		PlayerLoop.Frame (0.1f, Program.Kasanie (TouchPhase.Began, new Vector2 (500, 900)));
+		PlayerLoop.Frame (0.1f, Program.Kasanie (TouchPhase.Moved, new Vector2 (200, 900)));
+		PlayerLoop.Frame (0.1f, Program.Kasanie (TouchPhase.Ended, new Vector2 (200, 900)));
 		Assert.Equal (new Vector3 (-540, 0, 0), S.transform.localPosition);
 	}
 
@@ -144,8 +144,8 @@ public class MenuTests {
 		ScrollTextInfoSlider Tekst = Igra.Novyj<ScrollTextInfoSlider> ();
 		Info._slider = Tekst._slider = Igra.Novyj<Slider> ();
 		Tekst.ScrollText = new GameObject ().transform;
-		PlayerLoop.Frame (0.1f, Igra.Kasanie (TouchPhase.Began, new Vector2 (0, 1000)));
-		PlayerLoop.Frame (0.1f, Igra.Kasanie (TouchPhase.Moved, new Vector2 (0, 1300)));
+		PlayerLoop.Frame (0.1f, Program.Kasanie (TouchPhase.Began, new Vector2 (0, 1000)));
+		PlayerLoop.Frame (0.1f, Program.Kasanie (TouchPhase.Moved, new Vector2 (0, 1300)));
 		Assert.Equal (300f, Info._slider.value);
 		Assert.Equal (300f, Tekst.ScrollText.localPosition.y);
 	}
