@@ -1,6 +1,6 @@
 /*
- * Runs a two-hour bonus countdown whose start time is stored in PlayerPrefs as hour, minute and
- * second. Start works out how much time has passed since that start and sets the remaining time.
+ * Runs a two-hour bonus countdown whose start time is stored in PlayerPrefs as day, hour, minute
+ * and second. Start works out how much time has passed since that start and sets the remaining time.
  * Update ticks the timer and shows it as text. When two hours are up, either at startup or while
  * running, the start is reset to now and the bonus object is shown. Its three open methods each
  * award one random hint.
@@ -32,6 +32,7 @@ public class Bonus : MonoBehaviour {
 			PlayerPrefs.SetInt("Hours", System.DateTime.Now.Hour);
 			PlayerPrefs.SetInt("Minutes", System.DateTime.Now.Minute);
 			PlayerPrefs.SetInt("Secunds", System.DateTime.Now.Second);
+			PlayerPrefs.SetInt("Den", (int)(System.DateTime.Now.Ticks / System.TimeSpan.TicksPerDay));
 			
 			Hours = 1;
 			Minutes = 59;
@@ -128,6 +129,13 @@ public class Bonus : MonoBehaviour {
 				HourSave += 24;
 			}
 			
+			// The hour, minute and second hold only the time of day: a start a whole day or more
+			// back, by the stored day, counts as a day, which ends the period.
+			if(System.DateTime.Now.Ticks - PlayerPrefs.GetInt("Den")*System.TimeSpan.TicksPerDay - new System.TimeSpan(PlayerPrefs.GetInt("Hours"), PlayerPrefs.GetInt("Minutes"), PlayerPrefs.GetInt("Secunds")).Ticks >= System.TimeSpan.TicksPerDay)
+			{
+				HourSave = 24;
+			}
+			
 			// Example: start 10:50:00, now 11:20:30 gives HourSave 0, MinutesSave 30, SecundsSave
 			// 30, so Vsego = 1830.
 			int Vsego = HourSave*3600 + MinutesSave*60 + SecundsSave;
@@ -155,6 +163,7 @@ public class Bonus : MonoBehaviour {
 					PlayerPrefs.SetInt("Hours", System.DateTime.Now.Hour);
 					PlayerPrefs.SetInt("Minutes", System.DateTime.Now.Minute);
 					PlayerPrefs.SetInt("Secunds", System.DateTime.Now.Second);
+					PlayerPrefs.SetInt("Den", (int)(System.DateTime.Now.Ticks / System.TimeSpan.TicksPerDay));
 					
 					Hours = 1;
 					Minutes = 59;
@@ -275,6 +284,7 @@ public class Bonus : MonoBehaviour {
 					PlayerPrefs.SetInt("Hours", System.DateTime.Now.Hour);
 					PlayerPrefs.SetInt("Minutes", System.DateTime.Now.Minute);
 					PlayerPrefs.SetInt("Secunds", System.DateTime.Now.Second);
+					PlayerPrefs.SetInt("Den", (int)(System.DateTime.Now.Ticks / System.TimeSpan.TicksPerDay));
 					
 					Hours = 1;
 					Minutes = 59;

@@ -33,7 +33,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.Three [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Three",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -54,7 +54,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 								Upr.PravSlova [i] = AllSlova.Four [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Four",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -75,7 +75,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.Five [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Five",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -96,7 +96,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.Six [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Six",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -117,7 +117,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.Seven [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Seven",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -138,7 +138,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.Eight [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Eight",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -159,7 +159,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.Nine [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Nine",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -218,7 +218,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.ThreeENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Three",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -239,7 +239,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 								Upr.PravSlova [i] = AllSlova.FourENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Four",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -260,7 +260,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.FiveENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Five",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -281,7 +281,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.SixENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Six",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -302,7 +302,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.SevenENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Seven",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -323,7 +323,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.EightENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Eight",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{
@@ -344,7 +344,7 @@ public class RasstanovkaBukv : MonoBehaviour {
 							Upr.PravSlova [i] = AllSlova.NineENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Nine",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
-								if (PlayerPrefs.GetInt("NumberUseSlovo")<100){
+								if (PlayerPrefs.GetInt("NumberUseSlovo")<99){
 									PlayerPrefs.SetInt("NumberUseSlovo",PlayerPrefs.GetInt("NumberUseSlovo")+1);
 								}
 								else{

@@ -52,15 +52,15 @@ public class Scroll : MonoBehaviour
 		yield return new WaitForSeconds(0.001f);
 		if(Scrolls.localPosition.x > 5)
 		{
-			Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+			Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, 0), 0);
 
 			if (Scrolls.localPosition.x > 5)
 			{
-				Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+				Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, 0), 0);
 
 				if (Scrolls.localPosition.x > 5)
 				{
-					Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+					Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, 0), 0);
 					StartCoroutine(L1());
 				}
 			}
@@ -71,19 +71,19 @@ public class Scroll : MonoBehaviour
 		{
 			if (Scrolls.localPosition.x > -270)
 			{
-				Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+				Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, 0), 0);
 
 				if (Scrolls.localPosition.x < -5)
 				{
 					if (Scrolls.localPosition.x > -270)
 					{
-						Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+						Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, 0), 0);
 
 						if (Scrolls.localPosition.x < -5)
 						{
 							if (Scrolls.localPosition.x > -270)
 							{
-								Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+								Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, 0), 0);
 								StartCoroutine(L1());
 							}
 						}
@@ -98,19 +98,19 @@ public class Scroll : MonoBehaviour
 		{
 			if (Scrolls.localPosition.x > -540)
 			{
-				Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+				Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, -540), 0);
 
 				if (Scrolls.localPosition.x < -271)
 				{
 					if (Scrolls.localPosition.x > -540)
 					{
-						Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+						Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, -540), 0);
 
 						if (Scrolls.localPosition.x < -271)
 						{
 							if (Scrolls.localPosition.x > -540)
 							{
-								Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+								Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, -540), 0);
 								StartCoroutine(L1());
 							}
 						}
@@ -125,19 +125,19 @@ public class Scroll : MonoBehaviour
 		{
 			if (Scrolls.localPosition.x > -810)
 			{
-				Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+				Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, -540), 0);
 
 				if (Scrolls.localPosition.x < -541)
 				{
 					if (Scrolls.localPosition.x > -810)
 					{
-						Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+						Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, -540), 0);
 
 						if (Scrolls.localPosition.x < -541)
 						{
 							if (Scrolls.localPosition.x > -810)
 							{
-								Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+								Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, -540), 0);
 								StartCoroutine(L1());
 							}
 						}
@@ -151,19 +151,19 @@ public class Scroll : MonoBehaviour
 		{
 			if (Scrolls.localPosition.x > -1080)
 			{
-				Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+				Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, -1080), 0);
 
 				if (Scrolls.localPosition.x < -811)
 				{
 					if (Scrolls.localPosition.x > -1080)
 					{
-						Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+						Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, -1080), 0);
 
 						if (Scrolls.localPosition.x < -811)
 						{
 							if (Scrolls.localPosition.x > -1080)
 							{
-								Scrolls.localPosition = new Vector2(Scrolls.localPosition.x - Speed, 0);
+								Scrolls.localPosition = new Vector2(Mathf.Max(Scrolls.localPosition.x - Speed, -1080), 0);
 								StartCoroutine(L1());
 							}
 						}
@@ -176,15 +176,15 @@ public class Scroll : MonoBehaviour
 
 		if (Scrolls.localPosition.x < -1081)
 		{
-			Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+			Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, -1080), 0);
 
 			if (Scrolls.localPosition.x < -1081)
 			{
-				Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+				Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, -1080), 0);
 
 				if (Scrolls.localPosition.x < -1081)
 				{
-					Scrolls.localPosition = new Vector2(Scrolls.localPosition.x + Speed, 0);
+					Scrolls.localPosition = new Vector2(Mathf.Min(Scrolls.localPosition.x + Speed, -1080), 0);
 					StartCoroutine(L1());
 				}
 			}

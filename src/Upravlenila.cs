@@ -250,7 +250,7 @@ public class Upravlenila : MonoBehaviour {
 				}
 			}
 	
-			if(touch.phase == TouchPhase.Ended)
+			if(touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 			{
 				// The check runs only when the swipe text equals an entry of PravSlova exactly.
 				for (int gy = 0; gy < PravSlova.Length; gy++) {

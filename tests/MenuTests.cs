@@ -22,6 +22,7 @@ public class MenuTests {
 			PlayerPrefs.SetInt ("Hours", Nachalo.Hour);
 			PlayerPrefs.SetInt ("Minutes", Nachalo.Minute);
 			PlayerPrefs.SetInt ("Secunds", Nachalo.Second);
+			PlayerPrefs.SetInt ("Den", (int)(Nachalo.Ticks / TimeSpan.TicksPerDay));
 			Bonus B = Igra.Novyj<Bonus> ();
 			B.Times = B.gameObject.AddComponent<Text> ();
 			B.GOBonus = Skrytye () [0];
@@ -57,6 +58,8 @@ public class MenuTests {
 		B = Zapustit (Seychas => TimeSpan.FromSeconds (7200 - Math.Max (2, 59 - Seychas.Second)), out Ostatok);
 		Assert.Equal (Pokaz (Ostatok), B.Times.text);
 		B = Zapustit (Seychas => TimeSpan.FromDays (1) - TimeSpan.FromSeconds (Math.Max (1, 3599 - Seychas.Minute * 60 - Seychas.Second)), out Ostatok);
+		Assert.True (B.GOBonus.activeSelf);
+		B = Zapustit (Seychas => new TimeSpan (1, 0, 1, 0), out Ostatok);
 		Assert.True (B.GOBonus.activeSelf);
 		B = Zapustit (Seychas => new TimeSpan (2, 5, 0), out Ostatok);
 		Assert.True (B.GOBonus.activeSelf);

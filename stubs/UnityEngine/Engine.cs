@@ -52,7 +52,7 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 	}
 
-	public enum TouchPhase { Began, Moved, Ended }
+	public enum TouchPhase { Began, Moved, Ended, Canceled }
 
 	public struct Touch
 	{

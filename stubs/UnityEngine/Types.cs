@@ -66,6 +66,8 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static int RoundToInt (float f) { return (int)System.Math.Round (f); }
+		public static float Max (float a, float b) { return System.Math.Max (a, b); }
+		public static float Min (float a, float b) { return System.Math.Min (a, b); }
 	}
 
 	public static class Random
