@@ -43,7 +43,7 @@ public class MenuTests {
 	[Fact]
 	public void Bonus_ShowsRestOfTwoHours_ChestAddsOneHint () {
 		Igra.Nachat ();
-		Bonus B = Zapustit (Seychas => new TimeSpan (0, 9, Seychas.Second + 1), out int Ostatok);
+		Bonus B = Zapustit (Seychas => new TimeSpan (0, 9, Math.Min (Seychas.Second + 1, 58)), out int Ostatok);
 		Assert.Equal (Pokaz (Ostatok), B.Times.text);
 		B.OpenOne ();
 		Assert.Equal (1, PlayerPrefs.GetInt ("Podskazki") + PlayerPrefs.GetInt ("PodskazkiChasy") + PlayerPrefs.GetInt ("PodskazkiSlovo"));
