@@ -13,7 +13,7 @@ public class Upravlenila : MonoBehaviour {
 	/// Set when a single-finger touch begins on a "Target" collider and cleared when the touch
 	/// ends; moves are ignored while it is false.
 	/// </summary>
-	private bool x=false;
+	private bool VvodNachat=false;
 	public Text StrokaVvoda;
 	public GameObject[] Bukvy;
 	public string[] NameTarget;
@@ -21,7 +21,7 @@ public class Upravlenila : MonoBehaviour {
 	/// Set to 1 during a move when the touched tile's name is already in NameTarget, so that tile
 	/// is skipped; it is reset straight after.
 	/// </summary>
-	private int g = 0;
+	private int UzheVybrana = 0;
 	/// <summary>
 	/// Index into Color for the next found word; it rises by one per found word, so Color needs at
 	/// least as many entries as the level has words.
@@ -58,12 +58,12 @@ public class Upravlenila : MonoBehaviour {
 	public AudioClip AudClip1;
 	public AudioClip AudClip2;
 	public AudioClip AudClip3;
-	private float r;
+	private float Rasst;
 	public bool UgadIznSize = false;
 	/// <summary>
-	/// Full animation length copied in Awake; d/2 is where growing switches to shrinking.
+	/// Full animation length copied in Awake; half of it is where growing switches to shrinking.
 	/// </summary>
-	private float d;
+	private float DlitelnostIzmSize;
 	/// <summary>
 	/// Tiles of the most recently found word, scaled by the animation; it needs one slot per Bukvy
 	/// index.
@@ -74,12 +74,12 @@ public class Upravlenila : MonoBehaviour {
 	/// Index in Bukvy of the first tile of the current swipe, walked forward when the word is
 	/// checked.
 	/// </summary>
-	private int k;
+	private int PervayaBukva;
 	/// <summary>
 	/// Counts down the letters of the checked word; reaching zero with letters still unmatched
 	/// means the tiles were not the word's own.
 	/// </summary>
-	private int q;
+	private int OstalosBukv;
 	public RasstanovkaBukv RastBukv;
 	public IschezanieUgSlova IschUgSl;
 	private float RasstMezhduBukvami;
@@ -95,7 +95,7 @@ public class Upravlenila : MonoBehaviour {
 	public bool TutorialBool;
 	void Awake()
 	{
-		d = TimeIzmSize;
+		DlitelnostIzmSize = TimeIzmSize;
 		GetComponent<Camera> ().backgroundColor = new Color32(0,0,0,255);
 	}
 
@@ -116,7 +116,6 @@ public class Upravlenila : MonoBehaviour {
 		int gb = 0;
 		int m = 0;
 		if (PlayerPrefs.GetString ("Language") == "RUS") {
-			int n = 0;
 			while(m<RastBukv.KolichestvoIDlinnaSlov.Length){
 				// A word counts as found when the key "level index + language + first tile index"
 				// holds 1, e.g. "<level>RUS3" for the second word above; saving writes such a key
@@ -135,11 +134,9 @@ public class Upravlenila : MonoBehaviour {
 				}
 				gb = gb + RastBukv.KolichestvoIDlinnaSlov[m];
 				m = m+1;
-				n = n + 1;
 			}
 		} else {
 			// Any language other than "RUS" reads the "ENG" keys in the same way.
-			int n = 0;
 			while(m<RastBukv.KolichestvoIDlinnaSlov.Length){
 				if(PlayerPrefs.GetInt(Application.loadedLevel.ToString() + "ENG" + gb) ==1){
 					for(int i=gb; i < RastBukv.KolichestvoIDlinnaSlov[m]+gb; i++){
@@ -153,7 +150,6 @@ public class Upravlenila : MonoBehaviour {
 				}
 				gb = gb + RastBukv.KolichestvoIDlinnaSlov[m];
 				m = m+1;
-				n = n + 1;
 			}
 		}
 		IschUgSl.Proverka ();
@@ -168,23 +164,23 @@ public class Upravlenila : MonoBehaviour {
 				// starting elsewhere leaves later moves ignored.
 				RaycastHit2D hit = Physics2D.Raycast (touch.position, -Vector3.forward);
 				if (Input.touchCount == 1 && hit.collider != null && hit.collider.tag == "Target") {
-					x = true;	
+					VvodNachat = true;	
 				}
 			}
 
-			if (touch.phase == TouchPhase.Moved && x) {
+			if (touch.phase == TouchPhase.Moved && VvodNachat) {
 				RaycastHit2D hit = Physics2D.Raycast (touch.position, -Vector3.forward);
 				if (Input.touchCount == 1 && hit.collider != null && hit.collider.tag == "Target") {
 					// A tile already in this swipe is skipped, so each tile is used at most once
 					// per swipe.
 					for (int i = 0; i < NameTarget.Length; i++) {
 						if (NameTarget [i] == hit.collider.name) {
-							g = 1;
+							UzheVybrana = 1;
 							break;
 						}
 					}
-					if (g == 1) {
-						g = 0;
+					if (UzheVybrana == 1) {
+						UzheVybrana = 0;
 					} else {
 						// Found tiles are null in Bukvy and never match, so they cannot start or
 						// extend a swipe.
@@ -194,12 +190,12 @@ public class Upravlenila : MonoBehaviour {
 								// in order, so the slot index matches the letter position.
 								for (int l = 0; l < NameTarget.Length; l++) {
 									if (GORasst != null) {
-										r = Vector2.Distance (hit.collider.transform.position, GORasst.position);
+										Rasst = Vector2.Distance (hit.collider.transform.position, GORasst.position);
 										// After the first tile, a tile must lie closer than
 										// RasstMezhduBukvami to the previous one; a farther tile
 										// is dropped and the swipe continues from the previous
 										// tile.
-										if (r < RasstMezhduBukvami && NameTarget [l] == string.Empty) {
+										if (Rasst < RasstMezhduBukvami && NameTarget [l] == string.Empty) {
 											NameTarget [l] = hit.collider.name;
 											StrokaVvoda.text = StrokaVvoda.text + hit.collider.GetComponentInChildren<Text> ().text;
 											GORasst = hit.collider.transform;
@@ -235,7 +231,7 @@ public class Upravlenila : MonoBehaviour {
 													VybrBukvy [h] = true;
 													// Only the first tile's index is kept, because the
 													// word check walks forward from it.
-													k = h;
+													PervayaBukva = h;
 													break;
 												}
 											}
@@ -258,20 +254,20 @@ public class Upravlenila : MonoBehaviour {
 						char[] h = PravSlova [gy].ToCharArray ();
 						int n = h.Length;
 						KolPodskazok = 0;
-						q = n;
-						// The word is accepted only if the tiles at k, k+1, ... for its length
-						// were all picked. For a 3-letter word stored at 3-5, a swipe starting at
+						OstalosBukv = n;
+						// The word is accepted only if the tiles at PervayaBukva, PervayaBukva+1, ... for
+						// its length were all picked. For a 3-letter word stored at 3-5, a swipe starting at
 						// tile 3 passes 3, 4 and 5, and n reaches 0.
 						for (int i = 0; i < h.Length; i++) {
-							q = q - 1;
-							if ( k < VybrBukvy.Length && VybrBukvy [k] == true) {
-								if(ButPodsk.GetComponent<ButtonPodskazka>().MassivOcheredi[k].activeInHierarchy){
+							OstalosBukv = OstalosBukv - 1;
+							if ( PervayaBukva < VybrBukvy.Length && VybrBukvy [PervayaBukva] == true) {
+								if(ButPodsk.GetComponent<ButtonPodskazka>().MassivOcheredi[PervayaBukva].activeInHierarchy){
 									// Tiles whose hint marker is active are counted so they can be
 									// taken off the score.
 									KolPodskazok = KolPodskazok + 1;
 								}
 								n = n - 1;
-								k = k + 1;
+								PervayaBukva = PervayaBukva + 1;
 								if (n == 0) {
 									if (PlayerPrefs.GetInt ("Zvuk") != 1) {
 										if (!Aud.isPlaying) {
@@ -440,7 +436,7 @@ public class Upravlenila : MonoBehaviour {
 							// If the letters run out before n reaches 0, the string was right but
 							// not traced on the word's own tiles: the retry message shows, and
 							// PredVvod is cleared so the repeat message is not added.
-							if (n > 0 && q == 0) {
+							if (n > 0 && OstalosBukv == 0) {
 								VveditePoDrugomu.SetActive (true);
 								if (PlayerPrefs.GetInt ("Zvuk") != 1) {
 									Aud.clip = AudClip2;
@@ -465,13 +461,12 @@ public class Upravlenila : MonoBehaviour {
 				}
 				PredVvod = StrokaVvoda.text;
 				StrokaVvoda.text = null;
-				g = 0;
-				x = false;
+				UzheVybrana = 0;
+				VvodNachat = false;
 				GORasst = null;
-				// This k is a loop variable and leaves the field untouched. Unfound tiles get back
-				// the board's start colour, or the hint colour if their marker is active.
-				// NameTarget is cleared for every Bukvy index, so it needs at least that many
-				// slots.
+				// Unfound tiles get back the board's start colour, or the hint colour if their
+				// marker is active. NameTarget is cleared for every Bukvy index, so it needs at
+				// least that many slots.
 				for (int k = 0; k < Bukvy.Length; k++) {
 					if (Bukvy [k] != null) {
 						if (!ButPodsk.GetComponent<ButtonPodskazka> ().MassivOcheredi [k].activeInHierarchy) {
@@ -489,7 +484,7 @@ public class Upravlenila : MonoBehaviour {
 		// and shrinks in the second, so a 0.5 s run peaks near 1.25 and returns to about 1.
 		if (UgadIznSize) {
 			TimeIzmSize -= Time.deltaTime;
-			if (TimeIzmSize > d / 2) {
+			if (TimeIzmSize > DlitelnostIzmSize / 2) {
 				SizeUvel += Time.deltaTime;
 				for (int i = 0; i < Uvel.Length; i++) {
 					if (Uvel[i] != null) {
@@ -499,7 +494,7 @@ public class Upravlenila : MonoBehaviour {
 						c[1].localScale = new Vector2(SizeUvel,SizeUvel);
 					}
 				}
-			} else if (TimeIzmSize < d / 2 && TimeIzmSize > 0) {
+			} else if (TimeIzmSize < DlitelnostIzmSize / 2 && TimeIzmSize > 0) {
 				SizeUvel -= Time.deltaTime;
 				for (int i = 0; i < Uvel.Length; i++) {
 					if (Uvel[i] != null) {
@@ -510,7 +505,7 @@ public class Upravlenila : MonoBehaviour {
 			}else{
 				// When time runs out, the timer and scale return to their start values and every
 				// tile is set back to scale 1.
-				TimeIzmSize = 0.5f;
+				TimeIzmSize = DlitelnostIzmSize;
 				UgadIznSize = false;
 				SizeUvel = 1.0f;
 				for (int i = 0; i < Uvel.Length; i++) {
