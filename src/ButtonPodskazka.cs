@@ -3,14 +3,14 @@ using UnityEngine.UI;
 
 public class ButtonPodskazka : MonoBehaviour {
 	public GameObject[] MassivOcheredi;
-	private float x = 30;
+	private float TimeBezKasanij = 30;
 	public Text Podskazki;
 	public Text PodskazkiChasy;
 	public Text PodskazkiSlovo;
 	public Upravlenila Upr;
 	public Image[] Pole;
 	public Color ColorPerekraski;
-	private float s;
+	private float TimeObnovleniya;
 	public RasstanovkaBukv RassBukv;
 	private AudioSource Aud;
 	public AudioClip KolbochkaAud;
@@ -37,16 +37,16 @@ public class ButtonPodskazka : MonoBehaviour {
 	}
 
 	void Update(){
-		x -= Time.deltaTime;
-		s -= Time.deltaTime;
-		if (x < 0)
-			x = 30;
+		TimeBezKasanij -= Time.deltaTime;
+		TimeObnovleniya -= Time.deltaTime;
+		if (TimeBezKasanij < 0)
+			TimeBezKasanij = 30;
 		foreach (Touch touch in Input.touches) {
 			if (touch.phase == TouchPhase.Began)
-				x = 30;
+				TimeBezKasanij = 30;
 		}
-		if (s <= 0) {
-			s = 0.5f;
+		if (TimeObnovleniya <= 0) {
+			TimeObnovleniya = 0.5f;
 			if (PlayerPrefs.GetInt ("Podskazki") < 100000) {
 				Podskazki.text = PlayerPrefs.GetInt ("Podskazki") + "";
 				PodskazkiChasy.text = PlayerPrefs.GetInt ("PodskazkiChasy") + "";
@@ -60,18 +60,17 @@ public class ButtonPodskazka : MonoBehaviour {
 	}
 
 	public void Open(){
-		bool b = false;
+		bool EstBukvy = false;
 		for(int i=0;i<Upr.Bukvy.Length;i++){
 			if(Upr.Bukvy[i] != null){
-				b = true;
+				EstBukvy = true;
 				break;
 			}
 		}
-		int x = 0;
 		int d = 0;
 		int z=0;
 		int k = 0;
-		if (PlayerPrefs.GetInt ("Podskazki") > 0 && b == true) {
+		if (PlayerPrefs.GetInt ("Podskazki") > 0 && EstBukvy == true) {
 			if (Aud.isPlaying == false) {
 				Aud.clip = KolbochkaAud;
 				Aud.Play ();
@@ -97,7 +96,6 @@ public class ButtonPodskazka : MonoBehaviour {
 						PlayerPrefs.SetInt (Application.loadedLevel.ToString () + "PodskazkiRUS" + i, 1);
 					else
 						PlayerPrefs.SetInt (Application.loadedLevel.ToString () + "PodskazkiENG" + i, 1);
-					x = i;
 					break;
 				}
 			}
@@ -127,14 +125,14 @@ public class ButtonPodskazka : MonoBehaviour {
 	}
 
 	public void OpenFirstAndEnd(){
-		bool b = false;
+		bool EstBukvy = false;
 		for(int i=0;i<Upr.Bukvy.Length;i++){
 			if(Upr.Bukvy[i] != null){
-				b = true;
+				EstBukvy = true;
 				break;
 			}
 		}
-		if (PlayerPrefs.GetInt ("PodskazkiChasy") > 0 && b == true) {
+		if (PlayerPrefs.GetInt ("PodskazkiChasy") > 0 && EstBukvy == true) {
 			int x = 0;
 			int d = 0;
 			int z = 0;
@@ -201,14 +199,14 @@ public class ButtonPodskazka : MonoBehaviour {
 		}
 	}
 	public void OpenSlovo(){
-		bool b = false;
+		bool EstBukvy = false;
 		for(int i=0;i<Upr.Bukvy.Length;i++){
 			if(Upr.Bukvy[i] != null){
-				b = true;
+				EstBukvy = true;
 				break;
 			}
 		}
-		if (PlayerPrefs.GetInt ("PodskazkiSlovo") > 0 && b == true) {
+		if (PlayerPrefs.GetInt ("PodskazkiSlovo") > 0 && EstBukvy == true) {
 			if (Aud.isPlaying == false) {
 				Aud.clip = PalochkaAud;
 				Aud.Play ();
