@@ -23,13 +23,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 				for (int i = 0; i < KolichestvoIDlinnaSlov.Length; i++) {
 					if (KolichestvoIDlinnaSlov [i] == 3) {
 						int Selectedslovo = Random.Range (0, AllSlova.Three.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.Three[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.Three [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Three",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -44,13 +44,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 						}
 					} else if (KolichestvoIDlinnaSlov [i] == 4) {
 						int Selectedslovo = Random.Range (0, AllSlova.Four.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.Four[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 								Upr.PravSlova [i] = AllSlova.Four [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Four",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -65,13 +65,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 5) {
 						int Selectedslovo = Random.Range (0, AllSlova.Five.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.Five[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.Five [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Five",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -86,13 +86,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 6) {
 						int Selectedslovo = Random.Range (0, AllSlova.Six.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.Six[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.Six [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Six",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -107,13 +107,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 7) {
 						int Selectedslovo = Random.Range (0, AllSlova.Seven.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.Seven[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.Seven [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Seven",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -128,13 +128,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 8) {
 						int Selectedslovo = Random.Range (0, AllSlova.Eight.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.Eight[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.Eight [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Eight",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -149,13 +149,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 9) {
 						int Selectedslovo = Random.Range (0, AllSlova.Nine.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.Nine[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.Nine [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"RUS"+i+"Nine",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -208,13 +208,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 				for (int i = 0; i < KolichestvoIDlinnaSlov.Length; i++) {
 					if (KolichestvoIDlinnaSlov [i] == 3) {
 						int Selectedslovo = Random.Range (0, AllSlova.ThreeENG.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.ThreeENG[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.ThreeENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Three",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -229,13 +229,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 						}
 					} else if (KolichestvoIDlinnaSlov [i] == 4) {
 						int Selectedslovo = Random.Range (0, AllSlova.FourENG.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.FourENG[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 								Upr.PravSlova [i] = AllSlova.FourENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Four",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -250,13 +250,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 5) {
 						int Selectedslovo = Random.Range (0, AllSlova.FiveENG.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.FiveENG[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.FiveENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Five",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -271,13 +271,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 6) {
 						int Selectedslovo = Random.Range (0, AllSlova.SixENG.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.SixENG[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.SixENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Six",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -292,13 +292,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 7) {
 						int Selectedslovo = Random.Range (0, AllSlova.SevenENG.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.SevenENG[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.SevenENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Seven",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -313,13 +313,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 8) {
 						int Selectedslovo = Random.Range (0, AllSlova.EightENG.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.EightENG[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.EightENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Eight",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -334,13 +334,13 @@ public class RasstanovkaBukv : MonoBehaviour {
 							}
 					} else if (KolichestvoIDlinnaSlov [i] == 9) {
 						int Selectedslovo = Random.Range (0, AllSlova.NineENG.Length);
-							bool Podx = false;
+							bool UzheBylo = false;
 							for (int i2 = 0; i2 < 100; i2++) {
 								if (AllSlova.NineENG[Selectedslovo] == PlayerPrefs.GetString("PoslSlovo"+i2)){
-									Podx=true;
+									UzheBylo=true;
 								}
 							}
-							if (!Podx){
+							if (!UzheBylo){
 							Upr.PravSlova [i] = AllSlova.NineENG [Selectedslovo];
 								PlayerPrefs.SetInt(PlayerPrefs.GetInt("Level")+Slozhnost+"ENG"+i+"Nine",Selectedslovo);
 								PlayerPrefs.SetString("PoslSlovo"+PlayerPrefs.GetInt("NumberUseSlovo"),Upr.PravSlova[i]);
@@ -392,14 +392,14 @@ public class RasstanovkaBukv : MonoBehaviour {
 	void Start () 
 	{
 		
-		int NN = 0;
+		int NachaloSlova = 0;
 		for (int i = 0; i < KolichestvoIDlinnaSlov.Length; i++) {
 			for(int j=0;j<KolichestvoIDlinnaSlov[i];j++){
-			NumberPodskazki [j+NN] = (j+1).ToString();
+			NumberPodskazki [j+NachaloSlova] = (j+1).ToString();
 
 				if(j == KolichestvoIDlinnaSlov[i]-1)
 				{
-					NN += j+1;
+					NachaloSlova += j+1;
 				}
 		
 
