@@ -111,17 +111,17 @@ public class Upravlenila : MonoBehaviour {
 			Text[] TextRaboty = Bukvy [i].GetComponentsInChildren<Text> ();
 			TextRaboty [0].font = ForFont.GetComponent<Text>().font;
 		}
-		// gb is the first tile index of word m, because tiles are laid out word after word:
-		// lengths {3, 4} put word 0 at 0-2 and word 1 at 3-6.
-		int gb = 0;
-		int m = 0;
+		// NachaloSlova is the first tile index of word NomerSlova, because tiles are laid out word
+		// after word: lengths {3, 4} put word 0 at 0-2 and word 1 at 3-6.
+		int NachaloSlova = 0;
+		int NomerSlova = 0;
 		if (PlayerPrefs.GetString ("Language") == "RUS") {
-			while(m<RastBukv.KolichestvoIDlinnaSlov.Length){
+			while(NomerSlova<RastBukv.KolichestvoIDlinnaSlov.Length){
 				// A word counts as found when the key "level index + language + first tile index"
 				// holds 1, e.g. "<level>RUS3" for the second word above; saving writes such a key
 				// for every tile of a found word, so the first one is enough.
-				if(PlayerPrefs.GetInt(Application.loadedLevel.ToString() + "RUS" + gb) ==1){
-					for(int i=gb; i < RastBukv.KolichestvoIDlinnaSlov[m]+gb; i++){
+				if(PlayerPrefs.GetInt(Application.loadedLevel.ToString() + "RUS" + NachaloSlova) ==1){
+					for(int i=NachaloSlova; i < RastBukv.KolichestvoIDlinnaSlov[NomerSlova]+NachaloSlova; i++){
 						Bukvy [i].GetComponent<Image> ().color = Color [f];
 						VybrBukvy [i] = true;
 						ButPodsk.GetComponent<ButtonPodskazka> ().MassivOcheredi [i].SetActive (true);
@@ -132,14 +132,14 @@ public class Upravlenila : MonoBehaviour {
 					IschUgSl.s = IschUgSl.s + 1;
 					f = f+ 1;
 				}
-				gb = gb + RastBukv.KolichestvoIDlinnaSlov[m];
-				m = m+1;
+				NachaloSlova = NachaloSlova + RastBukv.KolichestvoIDlinnaSlov[NomerSlova];
+				NomerSlova = NomerSlova+1;
 			}
 		} else {
 			// Any language other than "RUS" reads the "ENG" keys in the same way.
-			while(m<RastBukv.KolichestvoIDlinnaSlov.Length){
-				if(PlayerPrefs.GetInt(Application.loadedLevel.ToString() + "ENG" + gb) ==1){
-					for(int i=gb; i < RastBukv.KolichestvoIDlinnaSlov[m]+gb; i++){
+			while(NomerSlova<RastBukv.KolichestvoIDlinnaSlov.Length){
+				if(PlayerPrefs.GetInt(Application.loadedLevel.ToString() + "ENG" + NachaloSlova) ==1){
+					for(int i=NachaloSlova; i < RastBukv.KolichestvoIDlinnaSlov[NomerSlova]+NachaloSlova; i++){
 						Bukvy [i].GetComponent<Image> ().color = Color [f];
 						VybrBukvy [i] = true;
 						ButPodsk.GetComponent<ButtonPodskazka> ().MassivOcheredi [i].SetActive (true);
@@ -148,8 +148,8 @@ public class Upravlenila : MonoBehaviour {
 					IschUgSl.s = IschUgSl.s+1;
 					f = f+1;
 				}
-				gb = gb + RastBukv.KolichestvoIDlinnaSlov[m];
-				m = m+1;
+				NachaloSlova = NachaloSlova + RastBukv.KolichestvoIDlinnaSlov[NomerSlova];
+				NomerSlova = NomerSlova+1;
 			}
 		}
 		IschUgSl.Proverka ();
