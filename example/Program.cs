@@ -35,9 +35,9 @@ public static class Program {
 
 	/// <summary>Does what a typed line asks in the scene shown; returns the message it brought.</summary>
 	static string Vypolnit (string Stroka) {
-		Language Yazyk = UnityEngine.Object.FindObjectOfType<Language> ();
-		ButtonPlay Play = UnityEngine.Object.FindObjectOfType<ButtonPlay> ();
-		ButtonPodskazka Podsk = UnityEngine.Object.FindObjectOfType<ButtonPodskazka> ();
+		Language Yazyk = Najti<Language> ();
+		ButtonPlay Play = Najti<ButtonPlay> ();
+		ButtonPodskazka Podsk = Najti<ButtonPodskazka> ();
 		Bonus B = Najti<Bonus> ();
 		BuyInShop Buy = Najti<BuyInShop> ();
 		switch (Stroka) {
@@ -80,7 +80,7 @@ public static class Program {
 	/// <summary>Tile numbers of a board, or null when the line holds anything else.</summary>
 	static int[] Plitki (string Stroka) {
 		string[] Chasti = Stroka.Split (' ', StringSplitOptions.RemoveEmptyEntries);
-		int N = UnityEngine.Object.FindObjectOfType<RasstanovkaBukv> ().Bukvy.Length;
+		int N = Najti<RasstanovkaBukv> ().Bukvy.Length;
 		int[] Nomera = new int[Chasti.Length];
 		for (int i = 0; i < Chasti.Length; i++)
 			if (!int.TryParse (Chasti [i], out Nomera [i]) || Nomera [i] < 0 || Nomera [i] >= N)
@@ -93,7 +93,7 @@ public static class Program {
 	/// (the first one too) and ends on the last.
 	/// </summary>
 	public static void Svayp (params int[] Nomera) {
-		GameObject[] Bukvy = UnityEngine.Object.FindObjectOfType<RasstanovkaBukv> ().Bukvy;
+		GameObject[] Bukvy = Najti<RasstanovkaBukv> ().Bukvy;
 		PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Began, Bukvy [Nomera [0]].transform.position));
 		foreach (int Nomer in Nomera)
 			PlayerLoop.Frame (Kadr, Kasanie (TouchPhase.Moved, Bukvy [Nomer].transform.position));
@@ -146,7 +146,7 @@ public static class Program {
 
 	/// <summary>The messages that the board shows right now.</summary>
 	static string Soobschenie () {
-		Upravlenila Upr = UnityEngine.Object.FindObjectOfType<Upravlenila> ();
+		Upravlenila Upr = Najti<Upravlenila> ();
 		if (Upr == null)
 			return "";
 		string S = "";
@@ -170,9 +170,9 @@ public static class Program {
 		Console.WriteLine ("== " + Application.loadedLevelName);
 		if (Soobsh != "")
 			Console.WriteLine (Soobsh);
-		ButtonPlay Play = UnityEngine.Object.FindObjectOfType<ButtonPlay> ();
-		RasstanovkaBukv Rass = UnityEngine.Object.FindObjectOfType<RasstanovkaBukv> ();
-		if (UnityEngine.Object.FindObjectOfType<Language> () != null)
+		ButtonPlay Play = Najti<ButtonPlay> ();
+		RasstanovkaBukv Rass = Najti<RasstanovkaBukv> ();
+		if (Najti<Language> () != null)
 			Console.WriteLine ("Choose a language: rus or eng");
 		else if (Play != null) {
 			Console.WriteLine (Play.NameSlozhnost.text + ". Play: easy, medium or hard");
